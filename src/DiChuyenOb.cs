@@ -1,0 +1,138 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Grid-dragged building that saves its position under keys built from i and j and snaps back on
+/// overlap.
+/// </summary>
+public class DiChuyenOb : MonoBehaviour
+{
+    Vector2 vitriCu;
+    bool checkk;
+    bool checkeoNhaMay;
+    public Vector3 vt1;
+    public Vector3 vt2;
+
+    float downTime;
+    public bool check;
+    public bool kiemtradat;
+    public int i;
+    public int j;
+    public int id;
+    public bool kiemtra;
+    float waitTime = 1f;
+    void Start()
+    {
+        checkeoNhaMay = true;
+        check = false;
+        checkk = true;
+    }
+
+    void OnMouseDown()
+    {
+       if(!UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject()){ 
+        vt1 = Input.mousePosition;
+        // This is always false inside the outer check, so checkk always ends up true.
+        if (UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject())
+        {
+            checkk = false;
+        }
+        else
+        {
+            checkk = true;
+        }
+        
+        downTime = Time.time;
+        vitriCu = transform.position;
+        Rigidbody2D monkey = gameObject.AddComponent<Rigidbody2D>();
+        monkey.bodyType = RigidbodyType2D.Kinematic;
+       }
+        
+    }
+    void OnMouseDrag()
+    {
+        if(!UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject()){
+        vt2 = Input.mousePosition;
+        // Until the pointer moves, panning stays off; any movement switches it back on until the
+        // one-second hold starts the drag.
+        if (System.Math.Abs(Vector3.Distance(vt1, vt2)) < 1)
+        {
+            TouchCamera.instance.cam = false;
+        }
+        else
+        {
+            TouchCamera.instance.cam = true;
+        }
+        if ((Time.time > downTime + waitTime) && checkk == true)
+        {
+            TouchCamera.instance.cam = false;
+            Vector2 mp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector2 objpos = new Vector2(mp.x, mp.y);
+            // The grid cell is 0.9 by 0.52; e.g. x 2.0 snaps to 1.8.
+            Vector3 pos = new Vector3((int)(objpos.x / 0.9f) * 0.9f, (int)(objpos.y / 0.52f) * 0.52f, 0.0f);
+            transform.position = pos;
+            // Keys like "xnha"+i+j are concatenated with no separator, so i=1,j=12 and i=11,j=2
+            // share a key.
+            PlayerPrefs.SetFloat("xnha" + i +j, pos.x);
+            PlayerPrefs.SetFloat("ynha" + i +j, pos.y);
+
+
+
+        }
+         checkeoNhaMay = false;
+        }
+       
+        
+        
+
+    }
+
+    void OnMouseUp()
+    {
+        Debug.Log(id);
+
+        if (check == true)
+        {
+
+            GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 255);
+            transform.position = vitriCu;
+            PlayerPrefs.SetFloat("xnha" + i +j, vitriCu.x);
+            PlayerPrefs.SetFloat("ynha" + i +j, vitriCu.y);
+            
+
+
+
+
+
+        }else if(id ==3){
+           // Buildings with id 3 need setoderNongSan on their first two children.
+           setoderNongSan a = transform.GetChild(0).gameObject.GetComponent<setoderNongSan>();
+            a.set();
+             setoderNongSan b = transform.GetChild(1).gameObject.GetComponent<setoderNongSan>();
+            b.set();
+        }
+
+        check = false;
+        TouchCamera.instance.cam = true;
+        Destroy(gameObject.GetComponent<Rigidbody2D>());
+        setOder c = GetComponent<setOder>();
+        c.SetOrderGO();
+        
+    }
+    void OnTriggerExit2D(Collider2D target)
+    {
+        
+        if (target.gameObject.layer == 8)
+        {
+            GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 255);
+            check = false;
+        }
+    }
+    void OnTriggerStay2D(Collider2D target)
+    {
+        if (target.gameObject.layer == 8)
+        {
+            GetComponent<SpriteRenderer>().color = new Color32(255, 120, 120, 255);
+            check = true;
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+/// <summary>
+/// Drags a feed item out of a menu and into the world, and removes it when the pointer is released.
+/// </summary>
+public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, IDragHandler, IPointerUpHandler {
+    public GameObject doituongtha;
+    public GameObject obj;
+    public bool check;
+    public GameObject dialog;
+
+    public void OnPointerDown(PointerEventData eventData){
+        
+    }
+    public void OnBeginDrag(PointerEventData eventData){
+        Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        obje.z = 0;
+        // Spawns the dragged item at the pointer with z set to 0.
+        obj = (GameObject)Instantiate(doituongtha,obje,Quaternion.identity);
+         
+
+    }
+    public void OnDrag(PointerEventData eventData){
+        
+        if(check == false){
+            // Hides the menu while dragging by scaling it to zero. OnPointerUp restores it.
+            dialog.transform.localScale = new Vector3(0,0,0);
+            Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            obj.transform.position = obje;   
+            // Once the pointer leaves every UI element, the item is re-created in the world and
+            // check switches to world-drag mode for the rest of the drag.
+            if(eventData.pointerEnter == null){
+                check = true;
+                Destroy(obj);
+                Vector3 ob = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                ob.z=0;
+                obj = (GameObject)Instantiate(doituongtha,ob,Quaternion.identity);
+            }
+        } else if(check == true){
+      
+      Vector3 obt = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                    // z is -2 so the item stays in front of the scene while it is dragged.
+                    obt.z = -2;
+                    obj.transform.position =obt;
+        }             
+            
+        }
+        
+    public void OnPointerUp(PointerEventData eventData){
+        dialog.transform.localScale = new Vector3(1,1,1);
+        Destroy(obj); 
+        dialog.SetActive(false);
+    }
+   
+}

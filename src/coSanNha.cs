@@ -1,0 +1,133 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// Same drag and snap logic as coSanChuong, but tints the object's own sprite and relies on an
+/// existing setOder component.
+/// </summary>
+public class coSanNha : MonoBehaviour
+{
+
+    private Vector2 vitriCu;
+    private bool checkk;
+    private bool checkeoNhaMay;
+    public Vector3 vt1;
+    public Vector3 vt2;
+    private float downTime;
+    private float waitTime = 1f;
+    public bool check;
+    public bool kiemtradat;
+    void Start()
+    {
+        checkeoNhaMay = true;
+        check = false;
+        checkk = true;
+        if (!PlayerPrefs.HasKey("batdau" + gameObject.name))
+        {
+
+            PlayerPrefs.SetInt("batdau" + gameObject.name, 1);
+            PlayerPrefs.SetFloat("x" + gameObject.name, transform.position.x);
+            PlayerPrefs.SetFloat("y" + gameObject.name, transform.position.y);
+        }
+        else
+        {
+            transform.position = new Vector3(PlayerPrefs.GetFloat("x" + gameObject.name), PlayerPrefs.GetFloat("y" + gameObject.name), 0);
+        }
+
+    }
+    void OnMouseDown()
+    {
+        if (!EventSystem.current.IsPointerOverGameObject())
+        {
+            vt1 = Input.mousePosition;
+            if (EventSystem.current.IsPointerOverGameObject())
+            {
+                checkk = false;
+            }
+            else
+            {
+                checkk = true;
+            }
+
+            downTime = Time.time;
+            vitriCu = transform.position;
+            TouchCamera.instance.cam = false;
+            var a = gameObject.AddComponent<Rigidbody2D>();
+            a.bodyType = RigidbodyType2D.Kinematic;
+        }
+    }
+    void OnMouseDrag()
+    {
+        if (!EventSystem.current.IsPointerOverGameObject())
+        {
+            vt2 = Input.mousePosition;
+            if (Mathf.Abs(Vector3.Distance(vt1, vt2)) < 1)
+            {
+                TouchCamera.instance.cam = false;
+            }
+            else
+            {
+                TouchCamera.instance.cam = true;
+            }
+
+            if (Time.time > downTime + waitTime)
+            {
+                if (checkk)
+                {
+                    TouchCamera.instance.cam = false;
+                    Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                    Vector2 v2 = new Vector2(v.x, v.y);
+                    Vector3 v3 = new Vector3((int)(v2.x / 0.9f) * 0.9f, (int)(v2.y / 0.52f) * 0.52f, 0);
+                    transform.position = v3;
+                    PlayerPrefs.SetFloat("x" + gameObject.name, v3.x);
+                    PlayerPrefs.SetFloat("y" + gameObject.name, v3.y);
+                }
+            }
+            checkeoNhaMay = false;
+
+
+        }
+    }
+    void OnMouseUp()
+    {
+        if (check)
+        {
+            // Only the root sprite is tinted here, unlike the six-child building.
+            GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 255);
+            transform.position = vitriCu;
+            PlayerPrefs.SetFloat("x" + gameObject.name, vitriCu.x);
+            PlayerPrefs.SetFloat("y" + gameObject.name, vitriCu.y);
+        }
+        else
+        {
+            setOder setoder = GetComponent<setOder>();
+            // Throws if no setOder component is attached to this object.
+            setoder.SetOrderGO();
+        }
+        check = false;
+        // The camera is not re-enabled here, unlike coSanChuong, so it stays as the last drag
+        // frame left it.
+        Destroy(gameObject.GetComponent<Rigidbody2D>());
+
+    }
+    void OnTriggerExit2D(Collider2D target)
+    {
+
+
+        if (target.gameObject.layer == 8)
+        {
+            transform.GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 255);
+            check = false;
+
+        }
+    }
+    void OnTriggerStay2D(Collider2D target)
+    {
+        if (target.gameObject.layer == 8)
+        {
+            // Red tint marks blocked ground while the overlap lasts.
+            transform.GetComponent<SpriteRenderer>().color = new Color32(255, 120, 120, 255);
+            check = true;
+        }
+    }
+}
