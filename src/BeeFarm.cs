@@ -1,0 +1,6 @@
+/// <summary>
+/// Bee farm; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class BeeFarm : tangtoc
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Sheep; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class ConCuu : tangtoc
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Chicken; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class ConGa : tangtoc
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Pig; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class ConHeo : tangtoc
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Pizza house; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class PizzaHouse : tangtoc
+{
+}

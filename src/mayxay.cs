@@ -1,0 +1,6 @@
+/// <summary>
+/// Grinder; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class mayxay : tangtoc
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Meat grill; only its countdown and the diamond speed-up are here.
+/// </summary>
+public class meatgrill : tangtoc
+{
+}
