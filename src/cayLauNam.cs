@@ -65,8 +65,8 @@ public class cayLauNam : MonoBehaviour
 
     public void clickdiamon()
     {
-        // The cost is two diamonds even though the check only needs one.
-        if (timelive > 1 && Gold.instance.tongkimcuong > 0)
+        // The speed-up costs two diamonds.
+        if (timelive > 1 && Gold.instance.tongkimcuong > 1)
         {
             Gold.instance.giamkimcuong(2);
             timelive = 1;
@@ -103,9 +103,8 @@ public class cayLauNam : MonoBehaviour
                 managerNhaNongSan.instance.tangle();
                 KinhNghiem.instance.tangexp(7);
             }
-            // Every fruit restarts at 100 seconds here whatever its id, while timelon keeps its
-            // per-id value.
-            timelive = 100;
+            // The tree grows again from its own time.
+            timelive = timelon;
             spr.sprite = mangCayLauNam.instance.cay2[id];
             StartCoroutine(caylon());
         }

@@ -105,8 +105,7 @@ public class coSanNha : MonoBehaviour
             setoder.SetOrderGO();
         }
         check = false;
-        // The camera is not re-enabled here, unlike coSanChuong, so it stays as the last drag
-        // frame left it.
+        TouchCamera.instance.cam = true;
         Destroy(gameObject.GetComponent<Rigidbody2D>());
 
     }

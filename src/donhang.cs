@@ -49,8 +49,7 @@ public class donhang : MonoBehaviour
             {
                 if (Application.systemLanguage == SystemLanguage.Vietnamese)
                 {
-                    // The Vietnamese text puts no space before the unit, unlike the English one.
-                    thongbao.text = "Đơn hàng kế tiếp đến trong " + (donhangNew.instance.timehuy).ToString()+"giây";
+                    thongbao.text = "Đơn hàng kế tiếp đến trong " + (donhangNew.instance.timehuy).ToString()+" giây";
                 }
                 else
                 {
