@@ -232,7 +232,7 @@ namespace UnityEngine
             set => local = up == null ? value : value - up.position;
         }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
-        public Transform parent { get => up; set => SetParent(value); }
+        public Transform parent => up;
 
         public void SetParent(Transform p)
         {
