@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The engine's state is static, so the tests run one at a time.
