@@ -19,6 +19,21 @@ public class BuildingTests
         return b;
     }
 
+    static GameObject House()
+    {
+        var b = Building("house");
+        b.AddComponent<setOder>();
+        b.AddComponent<coSanNha>();
+        return b;
+    }
+
+    static GameObject Pen()
+    {
+        var b = Building("chuong", 6);
+        b.AddComponent<coSanChuong>();
+        return b;
+    }
+
     static Collider2D Wall()
     {
         var wall = Scene.Obj("wall");
@@ -97,9 +112,7 @@ public class BuildingTests
     {
         Scene.New();
         Scene.Camera();
-        var house = Building("house");
-        house.AddComponent<setOder>();
-        house.AddComponent<coSanNha>();
+        var house = House();
         Engine.Step(0.1f);
         Drag(house, 2.0f, 1.1f);
         Assert.False(TouchCamera.instance.cam);
@@ -108,9 +121,7 @@ public class BuildingTests
         Assert.True(TouchCamera.instance.cam);
 
         Restart();
-        var again = Building("house");
-        again.AddComponent<setOder>();
-        again.AddComponent<coSanNha>();
+        var again = House();
         Engine.Step(0.1f);
         AssertAt(again, 1.8f, 1.04f);
     }
@@ -120,8 +131,7 @@ public class BuildingTests
     {
         Scene.New();
         Scene.Camera();
-        var pen = Building("chuong", 6);
-        pen.AddComponent<coSanChuong>();
+        var pen = Pen();
         Engine.Step(0.1f);
         Drag(pen, -2.0f, -1.1f);
         pen.SendMessage("OnMouseUp");
@@ -139,8 +149,7 @@ public class BuildingTests
         Assert.Equal(Scene.White, pen.transform.GetChild(5).GetComponent<SpriteRenderer>().color);
 
         Restart();
-        var again = Building("chuong", 6);
-        again.AddComponent<coSanChuong>();
+        var again = Pen();
         Engine.Step(0.1f);
         AssertAt(again, -1.8f, -1.04f);
     }
