@@ -33,13 +33,18 @@ public class donhangNew : MonoBehaviour
     }
     /// <summary>
     /// Truck run. Through the PlayerPrefs key "xechay" it stores 1 while driving and 2 when idle.
-    /// It swaps empty, loaded and paid truck objects every 8 seconds, then grants 20 experience and
-    /// the "countcoin" value read at that moment, 16 seconds after the start.
+    /// When it leaves, it keeps the shipped order's "countcoin" as "coinxe". It swaps empty, loaded
+    /// and paid truck objects every 8 seconds, then grants 20 experience and the kept coins, 16
+    /// seconds after the start. Start runs it again after a restart while "xechay" is 1.
     /// </summary>
     IEnumerator chayxe()
     {
-        // StartCoroutine runs this part at once, before the caller continues, so "xechay" is
-        // already 1 when ban goes on to roll the next order.
+        // StartCoroutine runs this part at once, before ban rolls the next order. A run that Start
+        // resumes keeps the coins it already holds.
+        if (PlayerPrefs.GetInt("xechay") != 1)
+        {
+            PlayerPrefs.SetInt("coinxe", PlayerPrefs.GetInt("countcoin"));
+        }
         PlayerPrefs.SetInt("xechay", 1);
         xekhong.SetActive(false);
         xecohang.SetActive(true);
@@ -50,7 +55,7 @@ public class donhangNew : MonoBehaviour
         xecotien.SetActive(false);
         xekhong.SetActive(true);
         KinhNghiem.instance.tangexp(20);
-        Gold.instance.tangvang(PlayerPrefs.GetInt("countcoin"));
+        Gold.instance.tangvang(PlayerPrefs.GetInt("coinxe"));
         PlayerPrefs.SetInt("xechay", 2);
     }
     // Start is called before the first frame update
@@ -64,6 +69,16 @@ public class donhangNew : MonoBehaviour
         if (!PlayerPrefs.HasKey("huydh"))
         {
             PlayerPrefs.SetInt("huydh", 2);
+        }
+        // A truck run or a cancel cooldown saved before a restart starts again.
+        if (PlayerPrefs.GetInt("xechay") == 1)
+        {
+            StartCoroutine(chayxe());
+        }
+        if (PlayerPrefs.GetInt("huydh") == 1)
+        {
+            timehuy = 60;
+            StartCoroutine(thoigianhuy());
         }
         // A missing "lvdh" marks a fresh save. It seeds level 1, a coin reward and three orders.
         // Because "lvdh" is then 1, the level 1 block below also runs and redraws the same values.

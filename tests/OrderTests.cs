@@ -7,12 +7,17 @@ public class OrderTests
 {
     static GameObject[] slots;
 
-    /// <summary>The order board of a new save at this experience, started.</summary>
-    static donhangNew Board(int experience = 0)
+    /// <summary>The order board of a new save at this experience, or of the save as it stands
+    /// after a restart, started.</summary>
+    static donhangNew Board(int experience = 0, bool restart = false)
     {
-        Scene.New();
+        if (restart) Engine.NewScene();
+        else
+        {
+            Scene.New();
+            PlayerPrefs.SetInt("kinhnghiem", experience);
+        }
         Scene.Camera();
-        PlayerPrefs.SetInt("kinhnghiem", experience);
         Scene.Managers();
         var go = Scene.Obj("dialogdonhang");
         var board = go.AddComponent<donhangNew>();
@@ -77,7 +82,7 @@ public class OrderTests
         Scene.Steps(15);
         Assert.Equal(0, Gold.instance.tongvang);
         Engine.Step(1);
-        Assert.Equal(PlayerPrefs.GetInt("countcoin"), Gold.instance.tongvang);
+        Assert.Equal(coins, Gold.instance.tongvang);
         Assert.Equal(20, PlayerPrefs.GetInt("kinhnghiem"));
         Assert.Equal(2, PlayerPrefs.GetInt("xechay"));
         Assert.True(board.xekhong.activeSelf);
@@ -134,37 +139,80 @@ public class OrderTests
     }
 
     [Fact]
-    public void TappingTheBoardOpensItOrSaysWhyNot()
+    public void TruckRunAndCancelCooldownGoOnAfterARestart()
     {
-        var board = Board();
+        // From level 1 at this experience the next order is rolled at level 4, so its coins
+        // (1000 to 1999) differ from the shipped ones (600 to 999).
+        var board = Board(4100);
+        int shipped = PlayerPrefs.GetInt("countcoin");
+        Deliver();
+        board.ban();
+        Scene.Steps(5);
+        board = Board(restart: true);
+        Assert.True(board.xecohang.activeSelf);
+        Scene.Steps(15);
+        Assert.Equal(0, Gold.instance.tongvang);
+        Engine.Step(1);
+        Assert.Equal(shipped, Gold.instance.tongvang);
+        Assert.Equal(4120, PlayerPrefs.GetInt("kinhnghiem"));
+        var tap = Tapper(board);
+        Tap(tap);
+        Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
+
+        board.huydh();
+        Scene.Steps(10);
+        board = Board(restart: true);
+        tap = Tapper(board);
+        Scene.Steps(59);
+        Tap(tap);
+        Assert.Equal("Next oder available in 1 sec", tap.thongbao.text);
+        Assert.Equal(Vector3.zero, board.transform.localScale);
+        Engine.Step(1);
+        Tap(tap);
+        Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
+    }
+
+    /// <summary>The board's tap target, with the board closed.</summary>
+    static donhang Tapper(donhangNew board)
+    {
         var tap = Scene.Obj("bangdonhang").AddComponent<donhang>();
         tap.dialog = board.gameObject;
         tap.thongbao = Scene.Add<Text>("thongbao");
         board.transform.localScale = Vector3.zero;
-        void Tap(float endX = 0)
-        {
-            Scene.Mouse(0, 0);
-            tap.gameObject.SendMessage("OnMouseDown");
-            Scene.Mouse(endX, 0);
-            tap.gameObject.SendMessage("OnMouseUp");
-        }
+        return tap;
+    }
 
-        Tap(1);
+    /// <summary>Presses the board and releases it endX world units to the right.</summary>
+    static void Tap(donhang tap, float endX = 0)
+    {
+        Scene.Mouse(0, 0);
+        tap.gameObject.SendMessage("OnMouseDown");
+        Scene.Mouse(endX, 0);
+        tap.gameObject.SendMessage("OnMouseUp");
+    }
+
+    [Fact]
+    public void TappingTheBoardOpensItOrSaysWhyNot()
+    {
+        var board = Board();
+        var tap = Tapper(board);
+
+        Tap(tap, 1);
         Assert.Equal(Vector3.zero, board.transform.localScale);
-        Tap();
+        Tap(tap);
         Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
         Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("nenden2").transform.localScale);
         Assert.False(TouchCamera.instance.cam);
 
         PlayerPrefs.SetInt("xechay", 1);
-        Tap();
+        Tap(tap);
         Assert.Equal("Your truck does not comeback. Please wait...", tap.thongbao.text);
 
         board.huydh();
-        Tap();
+        Tap(tap);
         Assert.Equal("Next oder available in 60 sec", tap.thongbao.text);
         CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-        Tap();
+        Tap(tap);
         Assert.Equal("Đơn hàng kế tiếp đến trong 60 giây", tap.thongbao.text);
     }
 }
