@@ -104,7 +104,9 @@ public class DiChuyenOb : MonoBehaviour
 
 
         }else if(id ==3){
-           // Buildings with id 3 need setoderNongSan on their first two children.
+           // Buildings with id 3 draw their produce, the first two children (setoderNongSan), one
+           // above the building's order at its new place.
+           GetComponent<setOder>().SetOrderGO();
            setoderNongSan a = transform.GetChild(0).gameObject.GetComponent<setoderNongSan>();
             a.set();
              setoderNongSan b = transform.GetChild(1).gameObject.GetComponent<setoderNongSan>();

@@ -28,7 +28,7 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
             Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             obj.transform.position = obje;   
             // Once the pointer leaves every UI element, the item is re-created in the world and
-            // check switches to world-drag mode for the rest of the drag.
+            // check switches to world-drag mode until OnPointerUp ends the drag.
             if(eventData.pointerEnter == null){
                 check = true;
                 Destroy(obj);
@@ -48,6 +48,7 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
         
     public void OnPointerUp(PointerEventData eventData){
         dialog.transform.localScale = new Vector3(1,1,1);
+        check = false;
         Destroy(obj); 
         dialog.SetActive(false);
     }

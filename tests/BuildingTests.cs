@@ -167,12 +167,17 @@ public class BuildingTests
         move.i = 1;
         move.j = 2;
         move.id = 3;
+        void AssertProduceAbove()
+        {
+            for (int n = 0; n < 2; n++) Assert.Equal(b.GetComponent<SpriteRenderer>().sortingOrder + 1, b.transform.GetChild(n).GetComponent<SpriteRenderer>().sortingOrder);
+        }
         Engine.Step(0.1f);
         Drag(b, 2.0f, -0.6f);
         b.SendMessage("OnMouseUp");
         AssertAt(b, 1.8f, -0.52f);
         Assert.Equal(1.8f, PlayerPrefs.GetFloat("xnha12"), 4);
         Assert.Equal(-(int)(b.transform.position.y * 100), b.GetComponent<SpriteRenderer>().sortingOrder);
+        AssertProduceAbove();
 
         Drag(b, 3, 3);
         b.SendMessage("OnTriggerStay2D", Wall());
@@ -180,6 +185,11 @@ public class BuildingTests
         AssertAt(b, 1.8f, -0.52f);
         Assert.Equal(-0.52f, PlayerPrefs.GetFloat("ynha12"), 4);
         Assert.Equal(Scene.White, b.GetComponent<SpriteRenderer>().color);
+
+        Drag(b, -1, 2);
+        b.SendMessage("OnMouseUp");
+        AssertAt(b, -0.9f, 1.56f);
+        AssertProduceAbove();
     }
 
     [Fact]

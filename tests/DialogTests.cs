@@ -40,6 +40,19 @@ public class DialogTests
         Assert.Null(GameObject.Find("foodduck(Clone)"));
         Assert.Equal(new Vector3(1, 1, 1), menu.transform.localScale);
         Assert.False(menu.activeSelf);
+
+        // A second drag out of the menu behaves like the first.
+        menu.SetActive(true);
+        drag.pointerEnter = menu;
+        keo.OnBeginDrag(drag);
+        Scene.Mouse(2, 1);
+        keo.OnDrag(drag);
+        Assert.Equal(Vector3.zero, menu.transform.localScale);
+        Assert.False(keo.check);
+        drag.pointerEnter = null;
+        keo.OnDrag(drag);
+        Assert.True(keo.check);
+        Assert.Equal(0, keo.obj.transform.position.z);
     }
 
     static void SpeedUp<T>(string click) where T : tangtoc, new()
