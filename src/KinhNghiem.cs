@@ -8,8 +8,8 @@ public class KinhNghiem : MonoBehaviour
 {
     public static KinhNghiem instance;
     public GameObject dialogUplevel;
-    // The upper bounds of dialogUplevel's experience bands.
-    int[] moccap = { 100, 250, 550, 920, 1370, 1890, 2490, 3190, 4020, 5000 };
+    // The lower edges of dialogUplevel's reward bands, so each level-up shows its band's rewards.
+    int[] moccap = { 100, 550, 920, 1370, 1890, 2490, 3190, 4020 };
     void Awake()
     {
         instance = this;

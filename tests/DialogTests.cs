@@ -63,10 +63,15 @@ public class DialogTests
         var button = Scene.Obj("btndiamond", Scene.Obj("panel", target.gameObject));
         button.AddComponent<btndiamond>();
         target.time = 50;
+        Engine.Step(0);
+        Scene.Steps(3);
+        Assert.Equal(47, target.time);
         button.SendMessage(click);
         Assert.Equal(1, target.time);
         Assert.Equal(0, Gold.instance.tongkimcuong);
         Assert.Equal(0, PlayerPrefs.GetInt("tongkimcuong"));
+        Engine.Step(1);
+        Assert.Equal(0, target.time);
         target.time = 50;
         button.SendMessage(click);
         Assert.Equal(50, target.time);
@@ -256,7 +261,7 @@ public class DialogTests
     [Fact]
     public void PopupOpensOnlyWhenABoundIsCrossed()
     {
-        foreach (var (from, gain, opens) in new[] { (80, 10, false), (90, 10, false), (100, 1, true), (500, 500, true), (5001, 100, false) })
+        foreach (var (from, gain, opens) in new[] { (80, 10, false), (90, 10, false), (100, 1, true), (245, 10, false), (500, 500, true), (4990, 20, false) })
         {
             Popup(from);
             KinhNghiem.instance.tangexp(gain);
