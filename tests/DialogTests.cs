@@ -15,44 +15,38 @@ public class DialogTests
         var keo = Scene.Add<KeoThucAn>("thucan", menu);
         keo.dialog = menu;
         keo.doituongtha = Scene.Obj("foodduck");
-        var drag = new PointerEventData(EventSystem.current) { pointerEnter = menu };
-        Scene.Mouse(1, 1);
-        keo.OnPointerDown(drag);
-        keo.OnBeginDrag(drag);
-        Scene.Mouse(2, 1);
-        keo.OnDrag(drag);
-        Assert.Equal(Vector3.zero, menu.transform.localScale);
-        var item = GameObject.Find("foodduck(Clone)");
-        Assert.Equal(2, item.transform.position.x, 4);
+        var drag = new PointerEventData(EventSystem.current);
+        // The second drag out of the menu behaves like the first.
+        for (int round = 0; round < 2; round++)
+        {
+            menu.SetActive(true);
+            drag.pointerEnter = menu;
+            Scene.Mouse(1, 1);
+            keo.OnPointerDown(drag);
+            keo.OnBeginDrag(drag);
+            Scene.Mouse(2, 1);
+            keo.OnDrag(drag);
+            Assert.Equal(Vector3.zero, menu.transform.localScale);
+            Assert.False(keo.check);
+            var item = GameObject.Find("foodduck(Clone)");
+            Assert.Equal(2, item.transform.position.x, 4);
 
-        drag.pointerEnter = null;
-        Scene.Mouse(3, 1);
-        keo.OnDrag(drag);
-        Assert.True(keo.check);
-        Assert.NotSame(item, keo.obj);
-        Assert.Same(keo.obj, GameObject.Find("foodduck(Clone)"));
-        Assert.Equal(0, keo.obj.transform.position.z);
-        Scene.Mouse(4, 0);
-        keo.OnDrag(drag);
-        Assert.Equal(new Vector3(4, 0, -2), keo.obj.transform.position);
+            drag.pointerEnter = null;
+            Scene.Mouse(3, 1);
+            keo.OnDrag(drag);
+            Assert.True(keo.check);
+            Assert.NotSame(item, keo.obj);
+            Assert.Same(keo.obj, GameObject.Find("foodduck(Clone)"));
+            Assert.Equal(0, keo.obj.transform.position.z);
+            Scene.Mouse(4, 0);
+            keo.OnDrag(drag);
+            Assert.Equal(new Vector3(4, 0, -2), keo.obj.transform.position);
 
-        keo.OnPointerUp(drag);
-        Assert.Null(GameObject.Find("foodduck(Clone)"));
-        Assert.Equal(new Vector3(1, 1, 1), menu.transform.localScale);
-        Assert.False(menu.activeSelf);
-
-        // A second drag out of the menu behaves like the first.
-        menu.SetActive(true);
-        drag.pointerEnter = menu;
-        keo.OnBeginDrag(drag);
-        Scene.Mouse(2, 1);
-        keo.OnDrag(drag);
-        Assert.Equal(Vector3.zero, menu.transform.localScale);
-        Assert.False(keo.check);
-        drag.pointerEnter = null;
-        keo.OnDrag(drag);
-        Assert.True(keo.check);
-        Assert.Equal(0, keo.obj.transform.position.z);
+            keo.OnPointerUp(drag);
+            Assert.Null(GameObject.Find("foodduck(Clone)"));
+            Assert.Equal(new Vector3(1, 1, 1), menu.transform.localScale);
+            Assert.False(menu.activeSelf);
+        }
     }
 
     static void SpeedUp<T>(string click) where T : tangtoc, new()
