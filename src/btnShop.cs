@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
 /// Shop tab switching plus close handlers for the other dialogs; every close handler turns camera
-/// panning back on and hides the "nenden" backdrop.
+/// panning back on and hides its backdrop, "nenden2" for the order board and "nenden" for the rest.
 /// </summary>
 public class btnShop : MonoBehaviour
 {
@@ -181,7 +181,7 @@ public Sprite treelock;
     {
         Sound.instance.clickbtn();
         TouchCamera.instance.cam = true;
-        dialogdonhang.SetActive(false);
-        GameObject.Find("nenden").transform.localScale = new Vector3(0,0,0);
+        dialogdonhang.transform.localScale = new Vector3(0,0,0);
+        GameObject.Find("nenden2").transform.localScale = new Vector3(0,0,0);
     }
 }

@@ -167,12 +167,12 @@ public class DialogTests
         Click(b, "btnexitgift");
         Assert.False(b.dialogGift.activeSelf);
         foreach (var (exit, dialog) in new[] { ("btnexitwarehouse", b.dialogwarehouse), ("btnexitnhaNS", b.dialogNhaNongSan),
-            ("btnexitmarket", b.dialogmarket), ("btnexittrademarket", b.dialogtrademarket), ("btnexitdonhang", b.dialogdonhang) })
+            ("btnexitmarket", b.dialogmarket), ("btnexittrademarket", b.dialogtrademarket) })
         {
             nenden.localScale = new Vector3(1, 1, 1);
             TouchCamera.instance.cam = false;
             Click(b, exit);
-            Assert.True(dialog.transform.localScale.x == 0 || !dialog.activeSelf);
+            Assert.Equal(Vector3.zero, dialog.transform.localScale);
             Assert.Equal(Vector3.zero, nenden.localScale);
             Assert.True(TouchCamera.instance.cam);
         }

@@ -203,6 +203,17 @@ public class OrderTests
         Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
         Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("nenden2").transform.localScale);
         Assert.False(TouchCamera.instance.cam);
+        var sound = Scene.Obj("sound");
+        sound.AddComponent<AudioSource>();
+        sound.AddComponent<Sound>();
+        var shop = Scene.Add<btnShop>("btnshop");
+        shop.dialogdonhang = board.gameObject;
+        shop.btnexitdonhang();
+        Assert.Equal(Vector3.zero, board.transform.localScale);
+        Assert.Equal(Vector3.zero, GameObject.Find("nenden2").transform.localScale);
+        Assert.True(TouchCamera.instance.cam);
+        Tap(tap);
+        Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
 
         PlayerPrefs.SetInt("xechay", 1);
         Tap(tap);
