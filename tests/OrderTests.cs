@@ -203,9 +203,7 @@ public class OrderTests
         Assert.Equal(new Vector3(1, 1, 1), board.transform.localScale);
         Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("nenden2").transform.localScale);
         Assert.False(TouchCamera.instance.cam);
-        var sound = Scene.Obj("sound");
-        sound.AddComponent<AudioSource>();
-        sound.AddComponent<Sound>();
+        Scene.Add<AudioSource>("sound").gameObject.AddComponent<Sound>();
         var shop = Scene.Add<btnShop>("btnshop");
         shop.dialogdonhang = board.gameObject;
         shop.btnexitdonhang();
