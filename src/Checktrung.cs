@@ -48,9 +48,7 @@ public class Checktrung : MonoBehaviour
         Vector2 mp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
         Vector2 objpos = new Vector2(mp.x, mp.y);
         
-        // The int cast truncates toward zero, so negative coordinates snap toward the origin
-        // rather than down.
-        Vector3 pos = new Vector3((int)(objpos.x/0.25f)*0.25f, (int)(objpos.y/0.25f)*0.25f , 0.0f);
+        Vector3 pos = new Vector3(Mathf.FloorToInt(objpos.x/0.25f)*0.25f, Mathf.FloorToInt(objpos.y/0.25f)*0.25f , 0.0f);
         transform.position=pos;
         
            

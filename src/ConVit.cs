@@ -43,12 +43,9 @@ public class ConVit : MonoBehaviour
            
         } else{
             // Remaining seconds = saved remaining time minus seconds elapsed since the last save.
-            // Example: 100 saved, 30 elapsed, gives 70. The clock value counts only day of month,
-            // hour, minute and second, so the elapsed figure is off when the month changes while
-            // the game is closed.
+            // Example: 100 saved, 30 elapsed, gives 70. The clock value is UTC seconds since 2020.
             time = PlayerPrefs.GetInt("timelivevit"+gameObject.name) - 
-            (DateTime.Now.Day*60*60*24 + DateTime.Now.Hour*60*60 + 
-            DateTime.Now.Minute*60 + DateTime.Now.Second-
+            ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds -
             PlayerPrefs.GetInt("timevit"+gameObject.name));
             
             anim.SetBool("doi",false);
@@ -66,8 +63,7 @@ public class ConVit : MonoBehaviour
     IEnumerator choan(){
         yield return new WaitForSeconds(1);
         PlayerPrefs.SetInt("timelivevit"+gameObject.name,time );
-        PlayerPrefs.SetInt("timevit"+gameObject.name,DateTime.Now.Day*60*60*24 + DateTime.Now.Hour*60*60+ 
-            DateTime.Now.Minute*60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timevit"+gameObject.name,(int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = Mathf.FloorToInt(time/60).ToString();
         sec.text = Mathf.FloorToInt(time%60).ToString();

@@ -31,7 +31,7 @@ public class DiChuyenOb : MonoBehaviour
     {
        if(!UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject()){ 
         vt1 = Input.mousePosition;
-        // This is always false inside the outer check, so checkk always ends up true.
+        // This is always false inside the outer check, so checkk is always set to true here.
         if (UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject())
         {
             checkk = false;
@@ -45,6 +45,9 @@ public class DiChuyenOb : MonoBehaviour
         vitriCu = transform.position;
         Rigidbody2D monkey = gameObject.AddComponent<Rigidbody2D>();
         monkey.bodyType = RigidbodyType2D.Kinematic;
+       } else {
+        // A press that starts over UI never drags.
+        checkk = false;
        }
         
     }
@@ -68,7 +71,7 @@ public class DiChuyenOb : MonoBehaviour
             Vector2 mp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             Vector2 objpos = new Vector2(mp.x, mp.y);
             // The grid cell is 0.9 by 0.52; e.g. x 2.0 snaps to 1.8.
-            Vector3 pos = new Vector3((int)(objpos.x / 0.9f) * 0.9f, (int)(objpos.y / 0.52f) * 0.52f, 0.0f);
+            Vector3 pos = new Vector3(Mathf.FloorToInt(objpos.x / 0.9f) * 0.9f, Mathf.FloorToInt(objpos.y / 0.52f) * 0.52f, 0.0f);
             transform.position = pos;
             // Keys like "xnha"+i+j are concatenated with no separator, so i=1,j=12 and i=11,j=2
             // share a key.

@@ -26,6 +26,7 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
             // Hides the menu while dragging by scaling it to zero. OnPointerUp restores it.
             dialog.transform.localScale = new Vector3(0,0,0);
             Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            obje.z = 0;
             obj.transform.position = obje;   
             // Once the pointer leaves every UI element, the item is re-created in the world and
             // check switches to world-drag mode until OnPointerUp ends the drag.

@@ -51,7 +51,8 @@ public class TouchCamera : MonoBehaviour
             }
             else if (Input.touchCount == 1)
             {
-                if (Input.GetTouch(0).phase == TouchPhase.Began)
+                // A finger left over from a pinch starts a new pan from where it stands.
+                if (Input.GetTouch(0).phase == TouchPhase.Began || oldTouchPositions[1] != null)
                 {
                     oldTouchPositions[0] = Input.GetTouch(0).position;
                     oldTouchPositions[1] = null;
@@ -74,7 +75,7 @@ public class TouchCamera : MonoBehaviour
             {
 
 
-                // Slot 1 is set only by the pinch branch, and a new single touch clears it, so a
+                // Slot 1 is set only by the pinch branch, and any one-finger frame clears it, so a
                 // pinch always starts fresh.
                 if (oldTouchPositions[1] == null)
                 {

@@ -49,10 +49,9 @@ public class cayLauNam : MonoBehaviour
       
         if (PlayerPrefs.HasKey("timecayanqua" + this.gameObject.name))
         {
-            // The saved value is seconds since the start of the month, so time offline is
-            // subtracted. It goes wrong when a month boundary falls between save and load, and the
-            // result can be negative.
-            timelive = PlayerPrefs.GetInt("timelivecayanqua" + this.gameObject.name) - ((DateTime.Now.Day * 60 * 60 * 24) + (DateTime.Now.Hour * 60 * 60) + (DateTime.Now.Minute * 60) + DateTime.Now.Second - PlayerPrefs.GetInt("timecayanqua" + this.gameObject.name));
+            // The saved value is UTC seconds since 2020 (an int until 2088), so time offline is
+            // subtracted.
+            timelive = PlayerPrefs.GetInt("timelivecayanqua" + this.gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timecayanqua" + this.gameObject.name));
         }
         spr.sprite = mangCayLauNam.instance.cay1[id];
 
@@ -132,7 +131,7 @@ public class cayLauNam : MonoBehaviour
 
 
         PlayerPrefs.SetInt("timelivecayanqua" + this.gameObject.name, timelive);
-        PlayerPrefs.SetInt("timecayanqua" + this.gameObject.name, (DateTime.Now.Day * 60 * 60 * 24) + (DateTime.Now.Hour * 60 * 60) + (DateTime.Now.Minute * 60) + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timecayanqua" + this.gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
 
         min.text = Mathf.FloorToInt(timelive / 60).ToString();
         sec.text = Mathf.FloorToInt(timelive % 60).ToString();

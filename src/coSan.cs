@@ -52,6 +52,9 @@ public bool kiemtradat;
         rigidBody.bodyType = RigidbodyType2D.Kinematic;
 
         
+    } else {
+        // A press that starts over UI never drags.
+        checkk = false;
     }
     }
     void OnMouseDrag(){
@@ -71,9 +74,9 @@ public bool kiemtradat;
             TouchCamera.instance.cam = false;
             Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
         Vector2 location = new Vector2(targetPosition.x,targetPosition.y);
-                // Snaps to a 0.9 by 0.52 grid by truncating toward zero. Example: x 2.0 gives 1.8,
-                // and y -0.6 gives -0.52.
-                Vector3 mousePos = new Vector3( (int)(location.x/0.9f)*0.9f, (int)(location.y/0.52f)*0.52f,0);
+                // Snaps down to a 0.9 by 0.52 grid. Example: x 2.0 gives 1.8, and y -0.6 gives
+                // -1.04.
+                Vector3 mousePos = new Vector3( Mathf.FloorToInt(location.x/0.9f)*0.9f, Mathf.FloorToInt(location.y/0.52f)*0.52f,0);
                 transform.position = mousePos;
                 PlayerPrefs.SetFloat("x"+gameObject.name,mousePos.x);
                 PlayerPrefs.SetFloat("y"+gameObject.name,mousePos.y);

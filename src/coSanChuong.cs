@@ -62,6 +62,11 @@ public class coSanChuong : MonoBehaviour
             var a = gameObject.AddComponent<Rigidbody2D>();
             a.bodyType = RigidbodyType2D.Kinematic;
         }
+        else
+        {
+            // A press that starts over UI never drags.
+            checkk = false;
+        }
     }
     void OnMouseDrag()
     {
@@ -88,9 +93,9 @@ public class coSanChuong : MonoBehaviour
                     TouchCamera.instance.cam = false;
                     Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                     Vector2 v2 = new Vector2(v.x, v.y);
-                    // Snaps to a 0.9 by 0.52 grid by truncating toward zero, e.g. x = 2.0 gives
-                    // (int)2.22 = 2, so 1.8; negative values round toward zero as well.
-                    Vector3 v3 = new Vector3((int)(v2.x / 0.9f) * 0.9f, (int)(v2.y / 0.52f) * 0.52f, 0);
+                    // Snaps down to a 0.9 by 0.52 grid, e.g. x = 2.0 gives floor(2.22) = 2, so
+                    // 1.8; negative values round down as well.
+                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v2.x / 0.9f) * 0.9f, Mathf.FloorToInt(v2.y / 0.52f) * 0.52f, 0);
                     transform.position = v3;
                     // Saved on every drag frame, so the last snapped cell persists even if the app
                     // closes mid-drag.

@@ -55,6 +55,11 @@ public class coSanNha : MonoBehaviour
             var a = gameObject.AddComponent<Rigidbody2D>();
             a.bodyType = RigidbodyType2D.Kinematic;
         }
+        else
+        {
+            // A press that starts over UI never drags.
+            checkk = false;
+        }
     }
     void OnMouseDrag()
     {
@@ -77,7 +82,7 @@ public class coSanNha : MonoBehaviour
                     TouchCamera.instance.cam = false;
                     Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                     Vector2 v2 = new Vector2(v.x, v.y);
-                    Vector3 v3 = new Vector3((int)(v2.x / 0.9f) * 0.9f, (int)(v2.y / 0.52f) * 0.52f, 0);
+                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v2.x / 0.9f) * 0.9f, Mathf.FloorToInt(v2.y / 0.52f) * 0.52f, 0);
                     transform.position = v3;
                     PlayerPrefs.SetFloat("x" + gameObject.name, v3.x);
                     PlayerPrefs.SetFloat("y" + gameObject.name, v3.y);

@@ -36,14 +36,13 @@ public class dialogUplevel : MonoBehaviour,IPointerDownHandler
     public void OnPointerDown(PointerEventData eventData)
     {
         // Each experience band shows a different number of reward icons; bounds are exclusive
-        // below and inclusive above, so 250 falls in the first band and 251 in none.
-        if (PlayerPrefs.GetInt("kinhnghiem") <= 250 && PlayerPrefs.GetInt("kinhnghiem")>100)
+        // below and inclusive above, so 550 falls in the first band and 551 in the second.
+        if (PlayerPrefs.GetInt("kinhnghiem") <= 550 && PlayerPrefs.GetInt("kinhnghiem")>100)
         {
             img1.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
             img2.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
             img3.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);
         }
-        // Values from 251 to 550 match no band and show no icons.
         if (PlayerPrefs.GetInt("kinhnghiem") <= 920 && PlayerPrefs.GetInt("kinhnghiem") > 550)
         {
             img1.transform.localScale = new Vector3(1.0f, 1.0f, 1.0f);

@@ -72,10 +72,10 @@ public class BuildingTests
         Engine.Step(0.1f);
         Drag(b, 2.0f, -0.6f);
         b.SendMessage("OnMouseUp");
-        // Truncated toward zero on a 0.9 by 0.52 grid.
-        AssertAt(b, 1.8f, -0.52f);
+        // Snapped down on a 0.9 by 0.52 grid.
+        AssertAt(b, 1.8f, -1.04f);
         Assert.Equal(1.8f, PlayerPrefs.GetFloat("xnhamay"), 4);
-        Assert.Equal(-0.52f, PlayerPrefs.GetFloat("ynhamay"), 4);
+        Assert.Equal(-1.04f, PlayerPrefs.GetFloat("ynhamay"), 4);
         var order = b.GetComponent<SpriteRenderer>().sortingOrder;
         Assert.Equal(-(int)(b.transform.position.y * 100), order);
         Assert.Equal(order + 1, b.transform.GetChild(0).GetComponent<SpriteRenderer>().sortingOrder);
@@ -85,14 +85,14 @@ public class BuildingTests
         b.SendMessage("OnTriggerStay2D", Wall());
         Assert.Equal(Scene.Red, b.GetComponent<SpriteRenderer>().color);
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.8f, -0.52f);
+        AssertAt(b, 1.8f, -1.04f);
         Assert.Equal(Scene.White, b.GetComponent<SpriteRenderer>().color);
         Assert.Equal(1.8f, PlayerPrefs.GetFloat("xnhamay"), 4);
 
         Restart();
         var again = CoSan(5, 5);
         Engine.Step(0.1f);
-        AssertAt(again, 1.8f, -0.52f);
+        AssertAt(again, 1.8f, -1.04f);
     }
 
     [Fact]
@@ -135,7 +135,7 @@ public class BuildingTests
         Engine.Step(0.1f);
         Drag(pen, -2.0f, -1.1f);
         pen.SendMessage("OnMouseUp");
-        AssertAt(pen, -1.8f, -1.04f);
+        AssertAt(pen, -2.7f, -1.56f);
         var order = pen.transform.GetChild(4).GetComponent<SpriteRenderer>().sortingOrder;
         Assert.Equal(-(int)(pen.transform.GetChild(4).position.y * 100), order);
         for (int i = 0; i < 4; i++) Assert.Equal(order, pen.transform.GetChild(i).GetComponent<SpriteRenderer>().sortingOrder);
@@ -144,14 +144,14 @@ public class BuildingTests
         pen.SendMessage("OnTriggerStay2D", Wall());
         Assert.Equal(Scene.Red, pen.transform.GetChild(5).GetComponent<SpriteRenderer>().color);
         pen.SendMessage("OnMouseUp");
-        AssertAt(pen, -1.8f, -1.04f);
+        AssertAt(pen, -2.7f, -1.56f);
         Assert.Equal(Scene.White, pen.transform.GetChild(4).GetComponent<SpriteRenderer>().color);
         Assert.Equal(Scene.White, pen.transform.GetChild(5).GetComponent<SpriteRenderer>().color);
 
         Restart();
         var again = Pen();
         Engine.Step(0.1f);
-        AssertAt(again, -1.8f, -1.04f);
+        AssertAt(again, -2.7f, -1.56f);
     }
 
     [Fact]
@@ -174,7 +174,7 @@ public class BuildingTests
         Engine.Step(0.1f);
         Drag(b, 2.0f, -0.6f);
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.8f, -0.52f);
+        AssertAt(b, 1.8f, -1.04f);
         Assert.Equal(1.8f, PlayerPrefs.GetFloat("xnha12"), 4);
         Assert.Equal(-(int)(b.transform.position.y * 100), b.GetComponent<SpriteRenderer>().sortingOrder);
         AssertProduceAbove();
@@ -182,13 +182,13 @@ public class BuildingTests
         Drag(b, 3, 3);
         b.SendMessage("OnTriggerStay2D", Wall());
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.8f, -0.52f);
-        Assert.Equal(-0.52f, PlayerPrefs.GetFloat("ynha12"), 4);
+        AssertAt(b, 1.8f, -1.04f);
+        Assert.Equal(-1.04f, PlayerPrefs.GetFloat("ynha12"), 4);
         Assert.Equal(Scene.White, b.GetComponent<SpriteRenderer>().color);
 
         Drag(b, -1, 2);
         b.SendMessage("OnMouseUp");
-        AssertAt(b, -0.9f, 1.56f);
+        AssertAt(b, -1.8f, 1.56f);
         AssertProduceAbove();
     }
 
@@ -202,18 +202,18 @@ public class BuildingTests
         Engine.Step(0.1f);
         Drag(b, 1.3f, -0.6f);
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.25f, -0.5f);
+        AssertAt(b, 1.25f, -0.75f);
 
         Engine.pointerOverUI = true;
         Drag(b, 3, 3);
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.25f, -0.5f);
+        AssertAt(b, 1.25f, -0.75f);
 
         Engine.pointerOverUI = false;
         Drag(b, 3, 3);
         b.SendMessage("OnTriggerStay2D", Wall());
         b.SendMessage("OnMouseUp");
-        AssertAt(b, 1.25f, -0.5f);
+        AssertAt(b, 1.25f, -0.75f);
         Assert.Equal(Scene.White, b.transform.GetChild(4).GetComponent<SpriteRenderer>().color);
     }
 

@@ -29,6 +29,16 @@ public class CameraTests
 
         Pinch(100, 125);
         Assert.Equal(4, cam.mcam.orthographicSize, 4);
+
+        // The first finger of the pinch lifts: the other neither jumps the view nor, when a
+        // second finger comes back, zooms from the old pinch.
+        var x = cam.transform.position.x;
+        Fingers(TouchPhase.Moved, 125);
+        Engine.Step(0.1f);
+        Assert.Equal(x, cam.transform.position.x, 4);
+        Fingers(TouchPhase.Moved, 125, 375);
+        Engine.Step(0.1f);
+        Assert.Equal(4, cam.mcam.orthographicSize, 4);
     }
 
     [Fact]

@@ -267,7 +267,7 @@ public class DialogTests
     [Fact]
     public void PopupShowsTheRewardIconsOfTheExperienceBand()
     {
-        foreach (var (experience, icons) in new[] { (100, 0), (101, 3), (250, 3), (251, 0), (600, 4), (1000, 1), (1500, 5), (2000, 2), (3000, 2), (3500, 2), (4500, 1), (5001, 0) })
+        foreach (var (experience, icons) in new[] { (100, 0), (101, 3), (550, 3), (600, 4), (1000, 1), (1500, 5), (2000, 2), (3000, 2), (3500, 2), (4500, 1), (5001, 0) })
         {
             Popup(experience);
             popup.OnPointerDown(new PointerEventData(EventSystem.current));

@@ -76,5 +76,13 @@ public class DuckTests
         Assert.True(duck.anim.GetBool("choan"));
         Scene.Steps(61);
         Assert.True(duck.anim.GetBool("anno"));
+
+        // Fed again and closed for 40 days, across a month's end: the meal is over.
+        PlayerPrefs.SetInt("timelivevitvit", 100);
+        Scene.ClosedAgo("timevitvit", 40 * 86400);
+        Engine.NewScene();
+        duck = Duck(0);
+        Engine.Step(0);
+        Assert.True(duck.time < 1);
     }
 }

@@ -74,12 +74,9 @@ static class Scene
         return item.AddComponent<Collider2D>();
     }
 
-    /// <summary>Sets a saved clock (seconds since the month began) as if the game closed that long ago.</summary>
-    public static void ClosedAgo(string key, int seconds)
-    {
-        var now = DateTime.Now;
-        PlayerPrefs.SetInt(key, now.Day * 86400 + now.Hour * 3600 + now.Minute * 60 + now.Second - seconds);
-    }
+    /// <summary>Sets a saved clock (UTC seconds since 2020) as if the game closed that long ago.</summary>
+    public static void ClosedAgo(string key, int seconds) =>
+        PlayerPrefs.SetInt(key, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - seconds);
 
     public static Sprite[] Sprites(string name, int count)
     {

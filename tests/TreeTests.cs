@@ -112,6 +112,13 @@ public class TreeTests
         tree = Tree(2);
         Engine.Step(0);
         Assert.InRange(tree.timelive, 260, 261);
+
+        // Closed for 40 days, across a month's end: the tree is ripe.
+        Scene.ClosedAgo("timecayanquacaytao", 40 * 86400);
+        Engine.NewScene();
+        tree = Tree(2);
+        Engine.Step(0);
+        Assert.True(tree.timelive < 1);
     }
 
     [Fact]
