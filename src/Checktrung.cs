@@ -37,8 +37,7 @@ public class Checktrung : MonoBehaviour
         TouchCamera.instance.cam = false;
         // A kinematic body is added for the drag so trigger callbacks fire, and it is removed on
         // release.
-        Rigidbody2D monkey = gameObject.AddComponent<Rigidbody2D>();
-        monkey.bodyType = RigidbodyType2D.Kinematic;
+        gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
     }
     void OnMouseDrag()
     {
@@ -46,9 +45,8 @@ public class Checktrung : MonoBehaviour
         if((Time.time > downTime + waitTime) && checkk == true){
             TouchCamera.instance.cam =false;
         Vector2 mp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-        Vector2 objpos = new Vector2(mp.x, mp.y);
         
-        Vector3 pos = new Vector3(Mathf.FloorToInt(objpos.x/0.25f)*0.25f, Mathf.FloorToInt(objpos.y/0.25f)*0.25f , 0.0f);
+        Vector3 pos = new Vector3(Mathf.FloorToInt(mp.x/0.25f)*0.25f, Mathf.FloorToInt(mp.y/0.25f)*0.25f , 0.0f);
         transform.position=pos;
         
            

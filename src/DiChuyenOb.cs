@@ -43,8 +43,7 @@ public class DiChuyenOb : MonoBehaviour
         
         downTime = Time.time;
         vitriCu = transform.position;
-        Rigidbody2D monkey = gameObject.AddComponent<Rigidbody2D>();
-        monkey.bodyType = RigidbodyType2D.Kinematic;
+        gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
        } else {
         // A press that starts over UI never drags.
         checkk = false;
@@ -69,9 +68,8 @@ public class DiChuyenOb : MonoBehaviour
         {
             TouchCamera.instance.cam = false;
             Vector2 mp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            Vector2 objpos = new Vector2(mp.x, mp.y);
             // The grid cell is 0.9 by 0.52; e.g. x 2.0 snaps to 1.8.
-            Vector3 pos = new Vector3(Mathf.FloorToInt(objpos.x / 0.9f) * 0.9f, Mathf.FloorToInt(objpos.y / 0.52f) * 0.52f, 0.0f);
+            Vector3 pos = new Vector3(Mathf.FloorToInt(mp.x / 0.9f) * 0.9f, Mathf.FloorToInt(mp.y / 0.52f) * 0.52f, 0.0f);
             transform.position = pos;
             // Keys like "xnha"+i+j are concatenated with no separator, so i=1,j=12 and i=11,j=2
             // share a key.
@@ -110,17 +108,14 @@ public class DiChuyenOb : MonoBehaviour
            // Buildings with id 3 draw their produce, the first two children (setoderNongSan), one
            // above the building's order at its new place.
            GetComponent<setOder>().SetOrderGO();
-           setoderNongSan a = transform.GetChild(0).gameObject.GetComponent<setoderNongSan>();
-            a.set();
-             setoderNongSan b = transform.GetChild(1).gameObject.GetComponent<setoderNongSan>();
-            b.set();
+           transform.GetChild(0).gameObject.GetComponent<setoderNongSan>().set();
+           transform.GetChild(1).gameObject.GetComponent<setoderNongSan>().set();
         }
 
         check = false;
         TouchCamera.instance.cam = true;
         Destroy(gameObject.GetComponent<Rigidbody2D>());
-        setOder c = GetComponent<setOder>();
-        c.SetOrderGO();
+        GetComponent<setOder>().SetOrderGO();
         
     }
     void OnTriggerExit2D(Collider2D target)

@@ -33,9 +33,7 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
             if(eventData.pointerEnter == null){
                 check = true;
                 Destroy(obj);
-                Vector3 ob = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                ob.z=0;
-                obj = (GameObject)Instantiate(doituongtha,ob,Quaternion.identity);
+                obj = (GameObject)Instantiate(doituongtha,obje,Quaternion.identity);
             }
         } else if(check == true){
       

@@ -48,8 +48,7 @@ public bool kiemtradat;
 
         // A kinematic Rigidbody2D is added only for the drag so trigger callbacks fire. It is
         // destroyed in OnMouseUp.
-        var rigidBody = gameObject.AddComponent<Rigidbody2D>();
-        rigidBody.bodyType = RigidbodyType2D.Kinematic;
+        gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
 
         
     } else {
@@ -73,10 +72,9 @@ public bool kiemtradat;
         if(Time.time > (downTime+waitTime)&&checkk){
             TouchCamera.instance.cam = false;
             Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        Vector2 location = new Vector2(targetPosition.x,targetPosition.y);
                 // Snaps down to a 0.9 by 0.52 grid. Example: x 2.0 gives 1.8, and y -0.6 gives
                 // -1.04.
-                Vector3 mousePos = new Vector3( Mathf.FloorToInt(location.x/0.9f)*0.9f, Mathf.FloorToInt(location.y/0.52f)*0.52f,0);
+                Vector3 mousePos = new Vector3( Mathf.FloorToInt(targetPosition.x/0.9f)*0.9f, Mathf.FloorToInt(targetPosition.y/0.52f)*0.52f,0);
                 transform.position = mousePos;
                 PlayerPrefs.SetFloat("x"+gameObject.name,mousePos.x);
                 PlayerPrefs.SetFloat("y"+gameObject.name,mousePos.y);
@@ -101,8 +99,7 @@ public bool kiemtradat;
                 PlayerPrefs.SetFloat("y"+gameObject.name,vitriCu.y);
         }
         else{
- var setoder= GetComponent<setOder>();
-            setoder.SetOrderGO();
+            GetComponent<setOder>().SetOrderGO();
         transform.GetChild(0).gameObject.AddComponent<setoderNongSan>();
 
       

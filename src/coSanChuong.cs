@@ -59,8 +59,7 @@ public class coSanChuong : MonoBehaviour
             TouchCamera.instance.cam = false;
             // A kinematic body is added for the drag so trigger callbacks fire against layer 8
             // objects; it is removed again on release.
-            var a = gameObject.AddComponent<Rigidbody2D>();
-            a.bodyType = RigidbodyType2D.Kinematic;
+            gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
         }
         else
         {
@@ -92,10 +91,9 @@ public class coSanChuong : MonoBehaviour
                 {
                     TouchCamera.instance.cam = false;
                     Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                    Vector2 v2 = new Vector2(v.x, v.y);
                     // Snaps down to a 0.9 by 0.52 grid, e.g. x = 2.0 gives floor(2.22) = 2, so
                     // 1.8; negative values round down as well.
-                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v2.x / 0.9f) * 0.9f, Mathf.FloorToInt(v2.y / 0.52f) * 0.52f, 0);
+                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v.x / 0.9f) * 0.9f, Mathf.FloorToInt(v.y / 0.52f) * 0.52f, 0);
                     transform.position = v3;
                     // Saved on every drag frame, so the last snapped cell persists even if the app
                     // closes mid-drag.

@@ -52,8 +52,7 @@ public class coSanNha : MonoBehaviour
             downTime = Time.time;
             vitriCu = transform.position;
             TouchCamera.instance.cam = false;
-            var a = gameObject.AddComponent<Rigidbody2D>();
-            a.bodyType = RigidbodyType2D.Kinematic;
+            gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
         }
         else
         {
@@ -81,8 +80,7 @@ public class coSanNha : MonoBehaviour
                 {
                     TouchCamera.instance.cam = false;
                     Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                    Vector2 v2 = new Vector2(v.x, v.y);
-                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v2.x / 0.9f) * 0.9f, Mathf.FloorToInt(v2.y / 0.52f) * 0.52f, 0);
+                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v.x / 0.9f) * 0.9f, Mathf.FloorToInt(v.y / 0.52f) * 0.52f, 0);
                     transform.position = v3;
                     PlayerPrefs.SetFloat("x" + gameObject.name, v3.x);
                     PlayerPrefs.SetFloat("y" + gameObject.name, v3.y);
@@ -105,9 +103,8 @@ public class coSanNha : MonoBehaviour
         }
         else
         {
-            setOder setoder = GetComponent<setOder>();
             // Throws if no setOder component is attached to this object.
-            setoder.SetOrderGO();
+            GetComponent<setOder>().SetOrderGO();
         }
         check = false;
         TouchCamera.instance.cam = true;
