@@ -9,7 +9,7 @@ public class Checktrung : MonoBehaviour
     public static Checktrung instance;
     public bool check;
     Vector2 vitriCu;
-    bool checkk;
+    bool duocKeo;
     bool checkeoNhaMay;
     float downTime;
     public bool kiemtradat;
@@ -19,7 +19,7 @@ public class Checktrung : MonoBehaviour
         instance = this;
         checkeoNhaMay = true;
         check = false;
-        checkk = true;
+        duocKeo = true;
     }
 
     void OnMouseDown()
@@ -27,9 +27,9 @@ public class Checktrung : MonoBehaviour
         // A press that starts over UI never drags.
         if (UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject())
         {
-            checkk = false;
+            duocKeo = false;
         } else {
-            checkk = true;
+            duocKeo = true;
         }
         
         downTime = Time.time;
@@ -42,11 +42,11 @@ public class Checktrung : MonoBehaviour
     void OnMouseDrag()
     {
         
-        if((Time.time > downTime + waitTime) && checkk == true){
+        if((Time.time > downTime + waitTime) && duocKeo == true){
             TouchCamera.instance.cam =false;
-        Vector2 mp = Camera.main.ScreenToWorldPoint (Input.mousePosition);
+        Vector2 targetPosition = Camera.main.ScreenToWorldPoint (Input.mousePosition);
         
-        Vector3 pos = new Vector3(Mathf.FloorToInt(mp.x/0.25f)*0.25f, Mathf.FloorToInt(mp.y/0.25f)*0.25f , 0.0f);
+        Vector3 pos = new Vector3(Mathf.FloorToInt(targetPosition.x/0.25f)*0.25f, Mathf.FloorToInt(targetPosition.y/0.25f)*0.25f , 0.0f);
         transform.position=pos;
         
            

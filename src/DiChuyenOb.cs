@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class DiChuyenOb : MonoBehaviour
 {
     Vector2 vitriCu;
-    bool checkk;
+    bool duocKeo;
     bool checkeoNhaMay;
     public Vector3 vt1;
     public Vector3 vt2;
@@ -24,21 +24,21 @@ public class DiChuyenOb : MonoBehaviour
     {
         checkeoNhaMay = true;
         check = false;
-        checkk = true;
+        duocKeo = true;
     }
 
     void OnMouseDown()
     {
        if(!UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject()){ 
         vt1 = Input.mousePosition;
-        // This is always false inside the outer check, so checkk is always set to true here.
+        // This is always false inside the outer check, so duocKeo is always set to true here.
         if (UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject())
         {
-            checkk = false;
+            duocKeo = false;
         }
         else
         {
-            checkk = true;
+            duocKeo = true;
         }
         
         downTime = Time.time;
@@ -46,7 +46,7 @@ public class DiChuyenOb : MonoBehaviour
         gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
        } else {
         // A press that starts over UI never drags.
-        checkk = false;
+        duocKeo = false;
        }
         
     }
@@ -64,12 +64,12 @@ public class DiChuyenOb : MonoBehaviour
         {
             TouchCamera.instance.cam = true;
         }
-        if ((Time.time > downTime + waitTime) && checkk == true)
+        if ((Time.time > downTime + waitTime) && duocKeo == true)
         {
             TouchCamera.instance.cam = false;
-            Vector2 mp = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
             // The grid cell is 0.9 by 0.52; e.g. x 2.0 snaps to 1.8.
-            Vector3 pos = new Vector3(Mathf.FloorToInt(mp.x / 0.9f) * 0.9f, Mathf.FloorToInt(mp.y / 0.52f) * 0.52f, 0.0f);
+            Vector3 pos = new Vector3(Mathf.FloorToInt(targetPosition.x / 0.9f) * 0.9f, Mathf.FloorToInt(targetPosition.y / 0.52f) * 0.52f, 0.0f);
             transform.position = pos;
             // Keys like "xnha"+i+j are concatenated with no separator, so i=1,j=12 and i=11,j=2
             // share a key.

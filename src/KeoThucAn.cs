@@ -13,10 +13,10 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
         
     }
     public void OnBeginDrag(PointerEventData eventData){
-        Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        obje.z = 0;
+        Vector3 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+        targetPosition.z = 0;
         // Spawns the dragged item at the pointer with z set to 0.
-        obj = (GameObject)Instantiate(doituongtha,obje,Quaternion.identity);
+        obj = (GameObject)Instantiate(doituongtha,targetPosition,Quaternion.identity);
          
 
     }
@@ -25,22 +25,22 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
         if(check == false){
             // Hides the menu while dragging by scaling it to zero. OnPointerUp restores it.
             dialog.transform.localScale = new Vector3(0,0,0);
-            Vector3 obje = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            obje.z = 0;
-            obj.transform.position = obje;   
+            Vector3 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            targetPosition.z = 0;
+            obj.transform.position = targetPosition;   
             // Once the pointer leaves every UI element, the item is re-created in the world and
             // check switches to world-drag mode until OnPointerUp ends the drag.
             if(eventData.pointerEnter == null){
                 check = true;
                 Destroy(obj);
-                obj = (GameObject)Instantiate(doituongtha,obje,Quaternion.identity);
+                obj = (GameObject)Instantiate(doituongtha,targetPosition,Quaternion.identity);
             }
         } else if(check == true){
       
-      Vector3 obt = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+      Vector3 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                     // z is -2 so the item stays in front of the scene while it is dragged.
-                    obt.z = -2;
-                    obj.transform.position =obt;
+                    targetPosition.z = -2;
+                    obj.transform.position =targetPosition;
         }             
             
         }

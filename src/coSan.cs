@@ -9,7 +9,7 @@ public class coSan : MonoBehaviour
 {
 Vector2 vitriCu;
 public bool check;
-bool checkk;
+bool duocKeo;
 bool checkeoNhaMay;
  public Vector3 vt1;
 public Vector3 vt2;
@@ -22,7 +22,7 @@ public bool kiemtradat;
     {
         checkeoNhaMay = true;
         check = false;
-        checkk = true;
+        duocKeo = true;
         // On first run, saves the scene position. After that, the saved position overrides it.
         if(!PlayerPrefs.HasKey("batdau"+gameObject.name)){
             PlayerPrefs.SetInt("batdau"+gameObject.name,1);
@@ -38,9 +38,9 @@ public bool kiemtradat;
         if(!EventSystem.current.IsPointerOverGameObject()){
             vt1 =Input.mousePosition;
             if(EventSystem.current.IsPointerOverGameObject()){
-          checkk = false;
+          duocKeo = false;
       }       else {
-          checkk = true;
+          duocKeo = true;
       }
           
          downTime = Time.time;
@@ -53,7 +53,7 @@ public bool kiemtradat;
         
     } else {
         // A press that starts over UI never drags.
-        checkk = false;
+        duocKeo = false;
     }
     }
     void OnMouseDrag(){
@@ -69,15 +69,15 @@ public bool kiemtradat;
         }
 
         // Moving the building starts only after the pointer has been held for waitTime (1 s).
-        if(Time.time > (downTime+waitTime)&&checkk){
+        if(Time.time > (downTime+waitTime)&&duocKeo){
             TouchCamera.instance.cam = false;
             Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 // Snaps down to a 0.9 by 0.52 grid. Example: x 2.0 gives 1.8, and y -0.6 gives
                 // -1.04.
-                Vector3 mousePos = new Vector3( Mathf.FloorToInt(targetPosition.x/0.9f)*0.9f, Mathf.FloorToInt(targetPosition.y/0.52f)*0.52f,0);
-                transform.position = mousePos;
-                PlayerPrefs.SetFloat("x"+gameObject.name,mousePos.x);
-                PlayerPrefs.SetFloat("y"+gameObject.name,mousePos.y);
+                Vector3 pos = new Vector3( Mathf.FloorToInt(targetPosition.x/0.9f)*0.9f, Mathf.FloorToInt(targetPosition.y/0.52f)*0.52f,0);
+                transform.position = pos;
+                PlayerPrefs.SetFloat("x"+gameObject.name,pos.x);
+                PlayerPrefs.SetFloat("y"+gameObject.name,pos.y);
                 
         }
         checkeoNhaMay = false;

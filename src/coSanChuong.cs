@@ -9,7 +9,7 @@ public class coSanChuong : MonoBehaviour
 {
 
     private Vector2 vitriCu;
-    private bool checkk;
+    private bool duocKeo;
     private bool checkeoNhaMay;
     public Vector3 vt1;
     public Vector3 vt2;
@@ -21,7 +21,7 @@ public class coSanChuong : MonoBehaviour
     {
         checkeoNhaMay = true;
         check = false;
-        checkk = true;
+        duocKeo = true;
         // First run stores the scene position under keys built from the object name, so two
         // buildings with the same name share one saved position.
         if (!PlayerPrefs.HasKey("batdau" + gameObject.name))
@@ -43,14 +43,14 @@ public class coSanChuong : MonoBehaviour
         if (!EventSystem.current.IsPointerOverGameObject())
         {
             vt1 = Input.mousePosition;
-            // This repeats the outer test, so checkk is always set to true here.
+            // This repeats the outer test, so duocKeo is always set to true here.
             if (EventSystem.current.IsPointerOverGameObject())
             {
-                checkk = false;
+                duocKeo = false;
             }
             else
             {
-                checkk = true;
+                duocKeo = true;
             }
 
             downTime = Time.time;
@@ -64,7 +64,7 @@ public class coSanChuong : MonoBehaviour
         else
         {
             // A press that starts over UI never drags.
-            checkk = false;
+            duocKeo = false;
         }
     }
     void OnMouseDrag()
@@ -87,18 +87,18 @@ public class coSanChuong : MonoBehaviour
             // default.
             if (Time.time > downTime + waitTime)
             {
-                if (checkk)
+                if (duocKeo)
                 {
                     TouchCamera.instance.cam = false;
-                    Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                    Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                     // Snaps down to a 0.9 by 0.52 grid, e.g. x = 2.0 gives floor(2.22) = 2, so
                     // 1.8; negative values round down as well.
-                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v.x / 0.9f) * 0.9f, Mathf.FloorToInt(v.y / 0.52f) * 0.52f, 0);
-                    transform.position = v3;
+                    Vector3 pos = new Vector3(Mathf.FloorToInt(targetPosition.x / 0.9f) * 0.9f, Mathf.FloorToInt(targetPosition.y / 0.52f) * 0.52f, 0);
+                    transform.position = pos;
                     // Saved on every drag frame, so the last snapped cell persists even if the app
                     // closes mid-drag.
-                    PlayerPrefs.SetFloat("x" + gameObject.name, v3.x);
-                    PlayerPrefs.SetFloat("y" + gameObject.name, v3.y);
+                    PlayerPrefs.SetFloat("x" + gameObject.name, pos.x);
+                    PlayerPrefs.SetFloat("y" + gameObject.name, pos.y);
                 }
             }
             checkeoNhaMay = false;

@@ -9,7 +9,7 @@ public class coSanNha : MonoBehaviour
 {
 
     private Vector2 vitriCu;
-    private bool checkk;
+    private bool duocKeo;
     private bool checkeoNhaMay;
     public Vector3 vt1;
     public Vector3 vt2;
@@ -21,7 +21,7 @@ public class coSanNha : MonoBehaviour
     {
         checkeoNhaMay = true;
         check = false;
-        checkk = true;
+        duocKeo = true;
         if (!PlayerPrefs.HasKey("batdau" + gameObject.name))
         {
 
@@ -42,11 +42,11 @@ public class coSanNha : MonoBehaviour
             vt1 = Input.mousePosition;
             if (EventSystem.current.IsPointerOverGameObject())
             {
-                checkk = false;
+                duocKeo = false;
             }
             else
             {
-                checkk = true;
+                duocKeo = true;
             }
 
             downTime = Time.time;
@@ -57,7 +57,7 @@ public class coSanNha : MonoBehaviour
         else
         {
             // A press that starts over UI never drags.
-            checkk = false;
+            duocKeo = false;
         }
     }
     void OnMouseDrag()
@@ -76,14 +76,14 @@ public class coSanNha : MonoBehaviour
 
             if (Time.time > downTime + waitTime)
             {
-                if (checkk)
+                if (duocKeo)
                 {
                     TouchCamera.instance.cam = false;
-                    Vector2 v = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-                    Vector3 v3 = new Vector3(Mathf.FloorToInt(v.x / 0.9f) * 0.9f, Mathf.FloorToInt(v.y / 0.52f) * 0.52f, 0);
-                    transform.position = v3;
-                    PlayerPrefs.SetFloat("x" + gameObject.name, v3.x);
-                    PlayerPrefs.SetFloat("y" + gameObject.name, v3.y);
+                    Vector2 targetPosition = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+                    Vector3 pos = new Vector3(Mathf.FloorToInt(targetPosition.x / 0.9f) * 0.9f, Mathf.FloorToInt(targetPosition.y / 0.52f) * 0.52f, 0);
+                    transform.position = pos;
+                    PlayerPrefs.SetFloat("x" + gameObject.name, pos.x);
+                    PlayerPrefs.SetFloat("y" + gameObject.name, pos.y);
                 }
             }
             checkeoNhaMay = false;
