@@ -110,41 +110,26 @@ public class TouchCamera : MonoBehaviour
                 }
             }
             // Half the view width is orthographicSize times the aspect; the camera is pushed back
-            // so the right edge sits on mocRight. newZoom equals the current size, so the delta
-            // term is always zero.
-            if (transform.position.x + mcam.orthographicSize * ((float)Screen.width / (float)Screen.height) - mocRight.position.x >= 0f)
+            // so the right edge sits on mocRight.
+            if (transform.position.x + mcam.orthographicSize * ((float)Screen.width / Screen.height) - mocRight.position.x >= 0f)
             {
-                
-                   float newZoom1 = mcam.orthographicSize ;
-                    float zoomDelta2 = (mcam.orthographicSize - newZoom1) * ((float)Screen.width / (float)Screen.height);
-                    float zoomDelta = mcam.orthographicSize * ((float)Screen.width / (float)Screen.height) + zoomDelta2;
-                transform.position = new Vector3(mocRight.position.x - zoomDelta, transform.position.y, -10f);
+                transform.position = new Vector3(mocRight.position.x - mcam.orthographicSize * ((float)Screen.width / Screen.height), transform.position.y, -10f);
             }
             // Mirror of the right-edge check, using mocLeft.
-            if (transform.position.x - mcam.orthographicSize * (float)Screen.width / (float)Screen.height - mocLeft.position.x <= 0f)
+            if (transform.position.x - mcam.orthographicSize * Screen.width / Screen.height - mocLeft.position.x <= 0f)
             {
-                float newZoom2 =mcam.orthographicSize;
-                    float zoomDelta4 = (mcam.orthographicSize - newZoom2) * ((float)Screen.width / (float)Screen.height);
-                    float zoomDelta3 = mcam.orthographicSize * ((float)Screen.width / (float)Screen.height) + zoomDelta4;
-                transform.position = new Vector3(mocLeft.position.x + zoomDelta3, transform.position.y, -10f);
+                transform.position = new Vector3(mocLeft.position.x + mcam.orthographicSize * ((float)Screen.width / Screen.height), transform.position.y, -10f);
             }
 
             // Vertical half-extent is orthographicSize itself; if the markers are closer than the
             // view height, the lower check wins because it runs last.
             if (transform.position.y + mcam.orthographicSize - mocUp.position.y >= 0f)
             {
-                
-                   float newZoom3 = mcam.orthographicSize ;
-                    float zoomDelta4 = (mcam.orthographicSize - newZoom3) * mcam.orthographicSize;
-                    float zoomDelta = mcam.orthographicSize  + zoomDelta4;
-                transform.position = new Vector3(transform.position.x, mocUp.position.y - zoomDelta, -10f);
+                transform.position = new Vector3(transform.position.x, mocUp.position.y - mcam.orthographicSize, -10f);
             }
             if (transform.position.y - mcam.orthographicSize - mocDown.position.y <= 0f)
             {
-                float newZoom3 =mcam.orthographicSize ;
-                    float zoomDelta4 = (mcam.orthographicSize - newZoom3) * mcam.orthographicSize;
-                    float zoomDelta = mcam.orthographicSize + zoomDelta4;
-                transform.position = new Vector3(transform.position.x, mocDown.position.y + zoomDelta, -10f);
+                transform.position = new Vector3(transform.position.x, mocDown.position.y + mcam.orthographicSize, -10f);
             }
 
 
