@@ -224,21 +224,21 @@ namespace UnityEngine
     {
         internal Vector3 local;
         internal readonly List<Transform> children = new List<Transform>();
-        Transform up;
+        Transform parentTransform;
 
         public Vector3 position
         {
-            get => up == null ? local : up.position + local;
-            set => local = up == null ? value : value - up.position;
+            get => parentTransform == null ? local : parentTransform.position + local;
+            set => local = parentTransform == null ? value : value - parentTransform.position;
         }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
-        public Transform parent => up;
+        public Transform parent => parentTransform;
 
         public void SetParent(Transform p)
         {
             var world = position;
-            up?.children.Remove(this);
-            up = p;
+            parentTransform?.children.Remove(this);
+            parentTransform = p;
             p?.children.Add(this);
             position = world;
         }
