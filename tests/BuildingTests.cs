@@ -64,7 +64,7 @@ public class BuildingTests
     }
 
     [Fact]
-    public void Job3_HeldBuildingSnapsToTheGridGoesBackWhenBlockedAndStaysAfterRestart()
+    public void HeldBuildingSnapsToTheGridGoesBackWhenBlockedAndStaysAfterRestart()
     {
         Scene.New();
         Scene.Camera();

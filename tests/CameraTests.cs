@@ -16,7 +16,7 @@ public class CameraTests
     }
 
     [Fact]
-    public void Job2_OneFingerPansAndTwoFingersZoom()
+    public void OneFingerPansAndTwoFingersZoom()
     {
         Scene.New();
         var cam = Scene.Camera();

@@ -7,7 +7,7 @@ using Xunit;
 public class DialogTests
 {
     [Fact]
-    public void Job6_ItemDraggedOutOfTheMenuGoesIntoTheWorldAndIsRemovedOnRelease()
+    public void ItemDraggedOutOfTheMenuGoesIntoTheWorldAndIsRemovedOnRelease()
     {
         Scene.New();
         Scene.Camera();
@@ -72,7 +72,7 @@ public class DialogTests
     }
 
     [Fact]
-    public void Job7_ADiamondEndsTheWaitOfTheTargetUnderTheButton()
+    public void ADiamondEndsTheWaitOfTheTargetUnderTheButton()
     {
         SpeedUp<trongNongSan>("clickodat");
         SpeedUp<ClickBakeHouse>("clickbake");
@@ -139,7 +139,7 @@ public class DialogTests
     static string Tab(string button) => GameObject.Find(button).GetComponent<Image>().sprite.name;
 
     [Fact]
-    public void Job9_DialogButtonsOpenAndCloseTheirDialogs()
+    public void DialogButtonsOpenAndCloseTheirDialogs()
     {
         var b = Shop();
         Click(b, "buttonshop");
@@ -233,7 +233,7 @@ public class DialogTests
     static int IconsShown() => new[] { popup.img1, popup.img2, popup.img3, popup.img4, popup.img5 }.Count(i => i.transform.localScale.x == 1);
 
     [Fact]
-    public void Job10_CrossingALevelOpensThePopupWhichShowsTheRewardsAndCloses()
+    public void CrossingALevelOpensThePopupWhichShowsTheRewardsAndCloses()
     {
         Popup(95);
         KinhNghiem.instance.tangexp(10);
@@ -276,7 +276,7 @@ public class DialogTests
     }
 
     [Fact]
-    public void Job11_WarningFlashesForHalfASecond()
+    public void WarningFlashesForHalfASecond()
     {
         Scene.New();
         var warning = Scene.Add<dialogthieu>("dialogthieu");

@@ -23,7 +23,7 @@ public class DuckTests
     }
 
     [Fact]
-    public void Job5_FedDuckEatsForAHundredSecondsAndIsCollectedWithTheBasket()
+    public void FedDuckEatsForAHundredSecondsAndIsCollectedWithTheBasket()
     {
         Scene.New();
         var duck = Duck(1);

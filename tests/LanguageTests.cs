@@ -50,7 +50,7 @@ public class LanguageTests
     }
 
     [Fact]
-    public void Job1_EveryLocalizerFollowsTheSystemLanguage()
+    public void EveryLocalizerFollowsTheSystemLanguage()
     {
         var vietnamese = Shown("vi-VN", out var popup);
         Assert.Equal(33, vietnamese.Count);

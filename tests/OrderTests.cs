@@ -53,7 +53,7 @@ public class OrderTests
     }
 
     [Fact]
-    public void Job8_OrderIsFilledFromStockAndShippedByTruck()
+    public void OrderIsFilledFromStockAndShippedByTruck()
     {
         var board = Board();
         Assert.Equal(1, PlayerPrefs.GetInt("lvdh"));

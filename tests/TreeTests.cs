@@ -45,7 +45,7 @@ public class TreeTests
     }
 
     [Fact]
-    public void Job4_AppleTreeGrowsShowsItsTimerAndIsHarvestedWithTheBasket()
+    public void AppleTreeGrowsShowsItsTimerAndIsHarvestedWithTheBasket()
     {
         Scene.New();
         var tree = Tree(0);
